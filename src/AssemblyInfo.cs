@@ -1,0 +1,9 @@
+using System.Diagnostics.CodeAnalysis;
+
+[assembly: ExcludeFromCodeCoverage]
+
+namespace DeepL.Models;
+
+internal class AssemblyInfo
+{
+}
