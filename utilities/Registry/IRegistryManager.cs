@@ -1,0 +1,6 @@
+namespace DeepL.Utilities.Registry;
+
+public interface IRegistryManager
+{
+    IRegistryKeyInfo Get(string keyPath, RegistrySpace space);
+} // interface IRegistryManager

@@ -1,0 +1,6 @@
+namespace DeepL.Utilities.Registry;
+
+public enum RegistrySpace
+{
+    TenantAgnostic,
+}
