@@ -15,4 +15,4 @@ public class InstallationSourceTests
 
         Assert.Equal("web", host.Start().GetRequiredService<IInstallationSourceManager>().InstallationSource);
     }
-}
+} // class InstallationSourceTests

@@ -61,4 +61,4 @@ public class InstanceIdTests
         repository.Reset();
         Assert.Equal(2, host.Logged.Count(logEvent => logEvent.Level == LogEventLevel.Warning));
     }
-}
+} // class InstanceIdTests

@@ -18,4 +18,4 @@ public class RequestHeaderTests
         Assert.Equal(services.GetRequiredService<IInstanceIdRepository>().Id.ToString(), headers["x-app-instance-id"]);
         Assert.Equal($"{version.Major}.{version.Minor}.{version.Build}", headers["x-app-version"]);
     }
-}
+} // class RequestHeaderTests

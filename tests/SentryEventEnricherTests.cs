@@ -25,4 +25,4 @@ public class SentryEventEnricherTests
 
         Assert.Null(Enrich(host.StartOverFailingRegistry()).User.Id);
     }
-}
+} // class SentryEventEnricherTests

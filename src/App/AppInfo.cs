@@ -8,11 +8,12 @@ namespace DeepL.Models.App;
 internal class AppInfo : IAppInfo, IContainerInstance
 {
     private readonly IInstanceIdRepository instanceIdRepository;
-    private readonly Assembly entryAssembly = Assembly.GetEntryAssembly()!;
+    private readonly Assembly entryAssembly;
 
     public AppInfo(IInstanceIdRepository instanceIdRepository)
     {
         this.instanceIdRepository = instanceIdRepository;
+        this.entryAssembly = Assembly.GetEntryAssembly()!;
     }
 
     public string OsVersion => Environment.OSVersion.VersionString;
