@@ -6,14 +6,14 @@ namespace DeepL.Models.App;
 internal class InstallationSourceManager : IInstallationSourceManager, IContainerInstance
 {
     private readonly IFileSystem fileSystem;
-    private readonly string installationSourcefile;
+    private readonly string installationSourceFile;
 
     public string InstallationSource { get; private set; } = null!;
 
     public InstallationSourceManager(IFileSystem fileSystem, IAppSpecificPaths appSpecificPaths)
     {
         this.fileSystem = fileSystem;
-        installationSourcefile = appSpecificPaths.InstallationSourceFile;
+        installationSourceFile = appSpecificPaths.InstallationSourceFile;
         // Read once at startup. A missing or unreadable file gives an empty string, never null.
         InstallationSource = ReadInstallationSource();
     }
@@ -26,13 +26,13 @@ internal class InstallationSourceManager : IInstallationSourceManager, IContaine
             // fails.
             InstallationSource = installationSource;
             // Null for a root or directory-less path, in which case no directory is created.
-            var fileDir = Path.GetDirectoryName(installationSourcefile);
+            var fileDir = Path.GetDirectoryName(installationSourceFile);
             if (fileDir != null)
             {
                 fileSystem.CreateDirectory(fileDir);
             }
 
-            fileSystem.WriteAllText(installationSourcefile, installationSource);
+            fileSystem.WriteAllText(installationSourceFile, installationSource);
         }
         catch (Exception)
         {
@@ -46,8 +46,8 @@ internal class InstallationSourceManager : IInstallationSourceManager, IContaine
         {
             // Surrounding whitespace such as a trailing newline is dropped on read. Written values
             // are not trimmed, so they can differ from what the next start reads.
-            return fileSystem.IsFileExists(installationSourcefile) ?
-                fileSystem.ReadAllText(installationSourcefile).Trim() : string.Empty;
+            return fileSystem.IsFileExists(installationSourceFile) ?
+                fileSystem.ReadAllText(installationSourceFile).Trim() : string.Empty;
         }
         catch (Exception)
         {
