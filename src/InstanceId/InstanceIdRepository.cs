@@ -31,7 +31,7 @@ public sealed class InstanceIdRepository:
         {
             // A missing key, a missing value and an unparsable string all lead to a fresh id being
             // generated and stored.
-            if (GetValue() is string guidStr && System.Guid.TryParse(guidStr, out var instanceId))
+            if (GetValue() is string guidStr && Guid.TryParse(guidStr, out var instanceId))
             {
                 Id = instanceId;
             }
@@ -65,7 +65,7 @@ public sealed class InstanceIdRepository:
             .OpenKey(false)
             ?.GetValue(RegistryNames.RegistryIdValueName);
 
-    private void Store(System.Guid id) =>
+    private void Store(Guid id) =>
         settingsPathKeyInfo.CreateOrOpenKey()
             .SetValue(RegistryNames.RegistryIdValueName, id);
 
