@@ -4,8 +4,6 @@ using DeepL.Utilities.DI;
 using DeepL.Utilities.Logging;
 using DeepL.Utilities.Registry;
 
-using Abstract = DeepL.Utilities.Registry.Abstract;
-
 namespace DeepL.Models.InstanceId;
 
 public sealed class InstanceIdRepository:
