@@ -15,7 +15,7 @@ public interface IAppSpecificPaths
     /// <summary>
     /// The path of the directory containing the main DeepL executable.
     /// </summary>
-    public string ExecutableDirectory { get; }
+    string ExecutableDirectory { get; }
 
     /// <summary>
     /// The path of the Zero Install directory.
